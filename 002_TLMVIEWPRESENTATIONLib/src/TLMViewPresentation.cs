@@ -169,6 +169,33 @@ namespace TLMVIEWPRESENTATIONLib
   void AboutBox();
  }
  /// <summary>
+ /// The control's event dispinterface; it declares no events.
+ /// </summary>
+ [ComImport]
+ [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+ [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
+ [Guid("5B0A9E57-3C1D-4F62-9A8E-2D7C41B6F0A3")]
+ public interface _DTLMViewPresentationEvents
+ {
+ }
+ /// <summary>
+ /// The managed event interface matching _DTLMViewPresentationEvents; empty, as it is.
+ /// </summary>
+ [ComVisible(false)]
+ [TypeLibType(TypeLibTypeFlags.FHidden)]
+ public interface _DTLMViewPresentationEvents_Event
+ {
+ }
+ /// <summary>
+ /// The coclass interface: callers declare the control by this type.
+ /// </summary>
+ [ComImport]
+ [Guid("DACEB9F1-C23C-41D1-9BF4-9508BDBC8156")]
+ [CoClass(typeof(TLMViewPresentationClass))]
+ public interface TLMViewPresentation : _DTLMViewPresentation, _DTLMViewPresentationEvents_Event
+ {
+ }
+ /// <summary>
  /// Coclass wrapper for the ActiveX control. ComImport with extern members means the runtime
  /// creates the COM object by this Guid and routes every call to it; the class holds no managed
  /// state of its own.
