@@ -7,7 +7,6 @@ namespace CMSSendToBridge
 {
     public class CMSSendToBridge
     {
-        // Fields
         private static readonly List<Microsoft.Office.Interop.PowerPoint.Application> ppt_instances_ = new List<Microsoft.Office.Interop.PowerPoint.Application>();
         /// <summary>
         /// Kept parallel to ppt_instances_: each Alloc adds one entry to both, so an index valid
@@ -15,17 +14,14 @@ namespace CMSSendToBridge
         /// </summary>
         private static readonly List<System.Exception> ppt_lastErrors_ = new List<System.Exception>();
 
-        // Methods
         public int PowerPoint_Alloc()
         {
             Microsoft.Office.Interop.PowerPoint.Application instance;
-            int i;
             try
             {
                 instance = new Microsoft.Office.Interop.PowerPoint.ApplicationClass();
                 if (instance == null) {
-                    i = -1;
-                    return i;
+                    return -1;
                 }
 
             } catch (Exception) {
@@ -71,8 +67,7 @@ namespace CMSSendToBridge
                 instance = null;
             }
             if (instance == null) {
-                presentation = null;
-                return presentation;
+                return null;
             }
             presentation = null;
             try {
@@ -98,8 +93,7 @@ namespace CMSSendToBridge
                 instance = null;
             }
             if (instance == null) {
-                presentation = null;
-                return presentation;
+                return null;
             }
             presentation = null;
             try {
